@@ -36,7 +36,7 @@ namespace TSpider
             //去掉？后续内容
             if (url.Contains("?")) url = url.Substring(0, url.IndexOf("?"));
 
-            if (url.LastIndexOf("/") > RootOf(url).Length)
+            if (url.LastIndexOf("/") >= RootOf(url).Length)
             {
                 url = url.Substring(0, url.LastIndexOf("/"));
             }
@@ -57,11 +57,11 @@ namespace TSpider
                 }
                 else if (link.StartsWith("../"))
                 {
-                    if (root.LastIndexOf("/") > RootOf(root).Length)
+                    if (root.LastIndexOf("/") >= RootOf(root).Length)
                     {
                         root = root.Substring(0, root.LastIndexOf("/"));
                     }
-                    if (root.LastIndexOf("/") > RootOf(root).Length)
+                    if (root.LastIndexOf("/") >= RootOf(root).Length)
                     {
                         root = root.Substring(0, root.LastIndexOf("/"));
                     }
@@ -69,7 +69,7 @@ namespace TSpider
                 }
                 else if (link.StartsWith("./"))
                 {
-                    if (root.LastIndexOf("/") > RootOf(root).Length)
+                    if (root.LastIndexOf("/") >= RootOf(root).Length)
                     {
                         root = root.Substring(0, root.LastIndexOf("/"));
                     }
