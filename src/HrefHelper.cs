@@ -65,7 +65,7 @@ namespace TSpider
                     {
                         root = root.Substring(0, root.LastIndexOf("/"));
                     }
-                    return root + link.Replace("../", "/");
+                    return AbsoluteUrl(root + "/", link.Substring(3));
                 }
                 else if (link.StartsWith("./"))
                 {
@@ -88,7 +88,7 @@ namespace TSpider
         public static bool IsFile(String url)
         {
             // Matching is case-sensitive and looks anywhere in the URL, so ".js" also catches
-            // ".json" and ".jsp".
+            // ".json", but not ".jsp" pages.
             if (url.Contains(".doc")) return true;
             if (url.Contains(".xls")) return true;
             if (url.Contains(".ppt")) return true;
@@ -96,7 +96,7 @@ namespace TSpider
             if (url.Contains(".xlsx")) return true;
             if (url.Contains(".pptx")) return true;
             if (url.Contains(".pdf")) return true;
-            if (url.Contains(".js")) return true;
+            if (url.Contains(".js") && !url.Contains(".jsp")) return true;
             if (url.Contains(".css")) return true;
             if (url.Contains(".gif")) return true;
             if (url.Contains(".jpg")) return true;

@@ -61,8 +61,7 @@ namespace TSpider
         public static string Normalize(string title)
         {
             title = title.Replace("\r", "").Replace("\n", "").Replace("\t", "");
-            // Drops every "br" and "BR" substring, not only tags.
-            title = title.Replace("<", "").Replace(">", "").Replace("br", "").Replace("BR", "").Replace("/", "");
+            title = title.Replace("<br", "").Replace("<BR", "").Replace("<", "").Replace(">", "").Replace("/", "");
             title = title.Trim();
             return title;
         }

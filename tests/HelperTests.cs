@@ -18,6 +18,7 @@ namespace TSpider.Tests
             Assert.Equal("http://a.com/x/b.html", HrefHelper.AbsoluteUrl("http://a.com/x/y.html", "b.html"));
             Assert.Equal("http://a.com/b.html", HrefHelper.AbsoluteUrl("http://a.com/x/y.html", "../b.html"));
             Assert.Equal("http://a.com/x/b.html", HrefHelper.AbsoluteUrl("http://a.com/x/y/z.html", "../b.html"));
+            Assert.Equal("http://a.com/b.html", HrefHelper.AbsoluteUrl("http://a.com/x/y/z.html", "../../b.html"));
             Assert.Equal("http://a.com/b.html", HrefHelper.AbsoluteUrl("http://a.com/y.html", "./b.html"));
 
             Assert.Equal("http://a.com/x/b.html", HrefHelper.Normalize("http://a.com/x/y.html", "b.html"));
@@ -28,6 +29,7 @@ namespace TSpider.Tests
             Assert.False(HrefHelper.SamesiteAs("http://a.com/", "http://b.com/a.html"));
             Assert.True(HrefHelper.IsFile("http://a.com/b.pdf"));
             Assert.False(HrefHelper.IsFile("http://a.com/b.html"));
+            Assert.False(HrefHelper.IsFile("http://a.com/b.jsp"));
             Assert.True(HrefHelper.IsTerminal("http://a.com/b.html"));
             Assert.True(HrefHelper.IsTerminal("http://a.com/b.php?id=1"));
             Assert.False(HrefHelper.IsTerminal("http://a.com/b.php?x"));
@@ -37,7 +39,7 @@ namespace TSpider.Tests
         [Fact]
         public void TitleHelperCleansTitlesAndText()
         {
-            Assert.Equal("Newsitem", TitleHelper.Normalize("\r\n\t<br/>News<br>item "));
+            Assert.Equal("Libraryitem", TitleHelper.Normalize("\r\n\t<br/>Library<BR>item "));
             Assert.Equal("01012", TitleHelper.PureNumber("Tel: 010-12"));
             Assert.Equal("中文", TitleHelper.PureChinese("a中b文!"));
             Assert.Equal("a1(中)@", TitleHelper.PureText("a 1-(中)@!"));
