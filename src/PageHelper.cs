@@ -7,8 +7,6 @@ namespace TSpider
     {
         public static string UTF8ToGB2312(string utfInfo)
         {
-            string strResult = string.Empty;
-
             Encoding utf8, gb2312;
             utf8 = Encoding.UTF8;
             gb2312 = Encoding.GetEncoding("gb2312");
@@ -22,9 +20,7 @@ namespace TSpider
 
             Char[] cArray = new Char[charCount];
             gb2312.GetChars(bytGB, 0, bytGB.Length, cArray, 0);
-            String strs = new String(cArray);
-
-            return strs;
+            return new String(cArray);
         }
     }
 }
